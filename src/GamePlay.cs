@@ -40,6 +40,7 @@ public class GamePlay : MonoBehaviour {
 	public void next(){
 		// Assumes the next level's scene directly follows this one in build order.
 		Application.LoadLevel (Application.loadedLevel + 1);
+		levels.levelno++;
 		Time.timeScale = 1;
 	}
 	public void pause(){

@@ -13,7 +13,7 @@ public class code : MonoBehaviour {
 	}
 	void LevelUnocl(){
 		// images[i-2] locks level i; level 1 has no icon.
-		for (int i = 2; i <= unlockedLevels; i++) {
+		for (int i = 2; i <= unlockedLevels && i - 2 < images.Length; i++) {
 			images[i - 2].SetActive(false);
 		}
 	}

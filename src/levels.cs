@@ -93,16 +93,16 @@ public class levels : MonoBehaviour {
 		level_selection.SetActive (false);
 		loadingg.SetActive (true);
 		StartCoroutine (loading_panel ());
-		Application.LoadLevel (10);
-		levelno = 8;
+		Application.LoadLevel (11);
+		levelno = 9;
 		AdsManager.Instance.ShownativeaddsmallTopCentre();
 	}
 	public void level10(){
 		level_selection.SetActive (false);
 		loadingg.SetActive (true);
 		StartCoroutine (loading_panel ());
-		Application.LoadLevel (10);
-		levelno = 8;
+		Application.LoadLevel (12);
+		levelno = 10;
 		AdsManager.Instance.ShownativeaddsmallTopCentre();
 	}
 	

@@ -18,12 +18,15 @@ public class Jobs {
 		Host.Load (2);
 		for (int level = 2; level <= 10; level++)
 			Assert.Equal (level > 4, Host.Find ("level" + level + "_lock").activeSelf);
+		PlayerPrefs.SetInt ("levels", 11);
+		Host.Load (2);
+		Assert.False (Host.Find ("level10_lock").activeSelf);
 	}
 
 	[Fact]
 	public void LevelButtonOpensItsScene () {
 		PlayerPrefs.SetInt ("levels", 10);
-		for (int level = 1; level <= 8; level++) {
+		for (int level = 1; level <= 10; level++) {
 			Host.Load (2);
 			ads.Clear ();
 			Host.Press ("level" + level);
@@ -43,8 +46,7 @@ public class Jobs {
 		Run ("level1");
 		Run ("win");
 		Assert.Equal (2, PlayerPrefs.GetInt ("levels"));
-		Host.Load (2);
-		Run ("level2");
+		Run ("next");
 		Run ("win");
 		Assert.Equal (3, PlayerPrefs.GetInt ("levels"));
 		Host.Load (2);

@@ -78,6 +78,7 @@ public static class Host {
 		foreach (var o in scene.Where (o => o.activeSelf))
 			o.SendMessage ("Update");
 		MonoBehaviour.ResumeCoroutines ();
+		Input.before = Input.held;
 		Input.held = null;
 		if (Application.requested is int index) {
 			Application.requested = null;

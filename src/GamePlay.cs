@@ -12,8 +12,7 @@ public class GamePlay : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// GetKey stays true every frame the key is held, so the ad call repeats.
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			Escape.SetActive(true);
 					AdsManager.Instance.ShowUnityAdd();
 		}

@@ -36,10 +36,11 @@ namespace UnityEngine {
 	public enum KeyCode { Escape }
 
 	public static class Input {
-		public static KeyCode? held;
+		// The key held this frame, and the frame before.
+		public static KeyCode? held, before;
 
-		public static bool GetKey (KeyCode key) {
-			return held == key;
+		public static bool GetKeyDown (KeyCode key) {
+			return held == key && before != key;
 		}
 	}
 
